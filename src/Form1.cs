@@ -147,9 +147,8 @@ namespace GameSMClient
                 // The launcher is hidden, not closed, because the game window is given this form.
                 this.Hide();
 
-                int k = url.IndexOf("&xyclient");
-                // The game URL is everything before "&xyclient". The match needs the ampersand
-                // form, because Substring throws when k is -1.
+                int k = url.IndexOf("xyclient") - 1;
+                // The game URL is everything before the '&' or '?' that precedes "xyclient".
                 string LUrl = url.Substring(0, k);
                 Game fm = new Game(this, LUrl, LServer);
                 Form oFrm3 = (Form3)this.Owner;
