@@ -51,10 +51,11 @@ namespace GameSMClient.Tests
 
         private NotifyIcon Tray { get { return Field<NotifyIcon>(frm1, "notifyIcon1"); } }
 
+        private static readonly ResourceManager resources = new ResourceManager("GameSMClient.Properties.Resources", typeof(Form1).Assembly);
+
         /// <summary>The first pixel of a picture box's image matches the named resource's.</summary>
         private bool Shows(string box, string resource)
         {
-            ResourceManager resources = new ResourceManager("GameSMClient.Properties.Resources", typeof(Form1).Assembly);
             Bitmap shown = (Bitmap)Field<PictureBox>(frm1, box).BackgroundImage;
             return shown.GetPixel(0, 0) == ((Bitmap)resources.GetObject(resource)).GetPixel(0, 0);
         }
