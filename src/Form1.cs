@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -22,9 +21,7 @@ namespace GameSMClient
         public Form1()
         {
             InitializeComponent();
-            Thread Thread1 = new System.Threading.Thread(Thread_DisplayMSG);
-            Thread1.SetApartmentState(ApartmentState.MTA);
-            Thread1.Start();
+            Thread_DisplayMSG(); //浏览器控件只能在界面线程中导航
             webBrowser1.ScrollBarsEnabled = false;
             webBrowser1.IsWebBrowserContextMenuEnabled = false; //禁止系统右键菜单 
             webBrowser1.ScriptErrorsSuppressed = true;  //禁止脚本错误提示信息
@@ -44,7 +41,7 @@ namespace GameSMClient
             this.ShowIcon = true;
             this.ShowInTaskbar = true;  //显示窗体在任务栏
         }
-        #region 开启线程
+        #region 打开登录页
         private void Thread_DisplayMSG()
         {
             webBrowser1.Navigate("http://play.gameportal.example/wd/index.htm");
