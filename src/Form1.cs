@@ -21,7 +21,7 @@ namespace GameSMClient
         public Form1()
         {
             InitializeComponent();
-            Thread_DisplayMSG(); //浏览器控件只能在界面线程中导航
+            OpenLoginPage(); //浏览器控件只能在界面线程中导航
             webBrowser1.ScrollBarsEnabled = false;
             webBrowser1.IsWebBrowserContextMenuEnabled = false; //禁止系统右键菜单 
             webBrowser1.ScriptErrorsSuppressed = true;  //禁止脚本错误提示信息
@@ -42,7 +42,7 @@ namespace GameSMClient
             this.ShowInTaskbar = true;  //显示窗体在任务栏
         }
         #region 打开登录页
-        private void Thread_DisplayMSG()
+        private void OpenLoginPage()
         {
             webBrowser1.Navigate("http://play.gameportal.example/wd/index.htm");
 
@@ -136,11 +136,11 @@ namespace GameSMClient
             if (url.IndexOf("xyclient") >= 0)
             {
 
-                int Service = url.IndexOf("xyserver=");
+                int serverIndex = url.IndexOf("xyserver=");
 
                 // Takes everything after "xyserver=" (9 characters) to the end, so that parameter
                 // must come last in the URL. For example, "…&xyclient=1&xyserver=s3" gives "s3".
-                string LServer = url.Substring(Service + 9, url.Length - (Service + 9));
+                string LServer = url.Substring(serverIndex + 9, url.Length - (serverIndex + 9));
                 // The launcher is hidden, not closed, because the game window is given this form.
                 this.Hide();
 
