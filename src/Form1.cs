@@ -107,7 +107,7 @@ namespace GameSMClient
             }
             notifyIcon1.Visible = true;//托盘图标显示
             this.ShowInTaskbar = false;
-            this.TopMost = false; ;
+            this.TopMost = false;
         }
         #endregion 
 
@@ -148,8 +148,7 @@ namespace GameSMClient
                 // The game URL is everything before the '&' or '?' that precedes "xyclient".
                 string LUrl = url.Substring(0, k);
                 Game fm = new Game(this, LUrl, LServer);
-                Form oFrm3 = (Form3)this.Owner;
-                oFrm3.Visible = false;
+                this.Owner.Visible = false;
                 notifyIcon1.Visible = false;//托盘图标隐藏 
                 // Keeps the game window above the hidden launcher and its owner.
                 fm.TopMost = true;
@@ -220,21 +219,17 @@ namespace GameSMClient
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
 
-            Form3 Frm3 = null;
-            Form1 Frm1 = null;
             foreach (Form f in Application.OpenForms)
             {
                 if (f.Name == "Form3")
                 {
-                    Frm3 = (Form3)f;
-                    Frm3.WindowState = FormWindowState.Normal;
-                    Frm3.TopMost = true;
+                    f.WindowState = FormWindowState.Normal;
+                    f.TopMost = true;
                 }
                 if (f.Name == "Form1")
                 {
-                    Frm1 = (Form1)f;
-                    Frm1.WindowState = FormWindowState.Normal;
-                    Frm1.TopMost = true;
+                    f.WindowState = FormWindowState.Normal;
+                    f.TopMost = true;
                 }
             }
             notifyIcon1.Visible = false;
@@ -244,22 +239,17 @@ namespace GameSMClient
 
         private void MenuItem还原_Click(object sender, EventArgs e)
         {
-            Form3 Frm3 = null;
-            Form1 Frm1 = null;
             foreach (Form f in Application.OpenForms)
             {
                 if (f.Name == "Form3")
                 {
-                    Frm3 = (Form3)f;
-                    Frm3.WindowState = FormWindowState.Normal;
-                    Frm3.TopMost = true;
+                    f.WindowState = FormWindowState.Normal;
+                    f.TopMost = true;
                 }
                 if (f.Name == "Form1")
                 {
-                    Frm1 = (Form1)f;
-                    
-                    Frm1.WindowState = FormWindowState.Normal;
-                    Frm1.TopMost = true;
+                    f.WindowState = FormWindowState.Normal;
+                    f.TopMost = true;
                 }
             }
             notifyIcon1.Visible = false;
@@ -373,12 +363,11 @@ namespace GameSMClient
 
 
         /// <summary>
-        /// Opens at the owner's position. Owner must already be set to a Form3 before Show.
+        /// Opens at the owner's position. Owner must already be set before Show.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            Form Ofrm3 = (Form3)this.Owner;
-            this.Location = Ofrm3.Location;
+            this.Location = this.Owner.Location;
             this.Focus();
             this.Select();
         }
